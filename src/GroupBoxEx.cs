@@ -96,6 +96,9 @@ namespace melnolin.Control
 
 		private void SetRadioButton()
 		{
+			// Buttons of an earlier list go; an empty list leaves the box empty.
+			while(Controls.Count>0)Controls[0].Dispose();
+			if(FItems.Length<1)return;
 			int spacing = GetButtonSpacing(FItems.Length);
 			for(int i=0;i<FItems.Length;i++)
 			{
@@ -108,6 +111,8 @@ namespace melnolin.Control
             }
             // FSelectedIndex picks the preselected button by its position among the panel's
             // controls; it starts at 0, the first button.
+            // An index past a newer, shorter list falls back to 0.
+            if(FSelectedIndex>=FItems.Length)FSelectedIndex = 0;
             RadioButton first = Controls[FSelectedIndex] as RadioButton;
             first.Checked = true;
 		}

@@ -23,6 +23,8 @@ namespace melnolin.Control
             Assert.Equal(box.Items, box.Controls.Cast<RadioButton>().Select(b => b.Text));
             Assert.True(Button(box, 0).Checked);
             Assert.False(Button(box, 1).Checked);
+            box.Items = new string[] { " " };
+            Assert.Empty(box.Controls);
         }
 
         [Fact]
@@ -43,6 +45,8 @@ namespace melnolin.Control
             box.Items = new string[] { "A", "B", "C" };
             Assert.True(Button(box, 2).Checked);
             Assert.False(Button(box, 0).Checked);
+            box.Items = new string[] { "D" };
+            Assert.True(Button(box, 0).Checked);
         }
 
         [Fact]
