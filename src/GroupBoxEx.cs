@@ -36,6 +36,8 @@ namespace melnolin.Control
 			set
 			{
 				FSelectedIndex = value;
+				// With the buttons shown, the one at value is checked too.
+				if(value<Controls.Count)(Controls[value] as RadioButton).Checked = true;
 			}
 		}
 		public GroupBoxEx():base()

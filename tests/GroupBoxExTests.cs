@@ -45,6 +45,9 @@ namespace melnolin.Control
             box.Items = new string[] { "A", "B", "C" };
             Assert.True(Button(box, 2).Checked);
             Assert.False(Button(box, 0).Checked);
+            box.SelectedIndex = 1;
+            Assert.True(Button(box, 1).Checked);
+            Assert.False(Button(box, 2).Checked);
             box.Items = new string[] { "D" };
             Assert.True(Button(box, 0).Checked);
         }
