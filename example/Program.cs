@@ -14,7 +14,8 @@ namespace melnolin.Control
             form.Controls.Add(box);
             box.Items = args.Length > 0 ? args : new string[] { "Apple", "Banana", "Cherry" };
             Application.Run(form);
-            Console.WriteLine(box.SelectedIndex + ": " + box.Items[box.SelectedIndex]);
+            if (box.Items.Length > 0)
+                Console.WriteLine(box.SelectedIndex + ": " + box.Items[box.SelectedIndex]);
         }
     }
 }
