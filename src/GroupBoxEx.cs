@@ -115,8 +115,7 @@ namespace melnolin.Control
             // controls; it starts at 0, the first button.
             // An index past a newer, shorter list falls back to 0.
             if(FSelectedIndex>=FItems.Length)FSelectedIndex = 0;
-            RadioButton first = Controls[FSelectedIndex] as RadioButton;
-            first.Checked = true;
+            (Controls[FSelectedIndex] as RadioButton).Checked = true;
 		}
 		private int GetButtonSpacing(int count)
 		{
